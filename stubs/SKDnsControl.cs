@@ -68,10 +68,11 @@ namespace Stubs
 			{
 				foreach (DnsResourceRecord record in sections[category])
 				{
-					object[] values = { id, record.DomainName.Value, (short)record.RecordType, (short)record.RecordClass, record.InitialTimeToLive, category, Text(record) };
-					lookupRecords.Enqueue(new Found { Values = values, Query = query });
+					string name = record.DomainName.Value, text = Text(record);
+					short type = (short)record.RecordType, cls = (short)record.RecordClass;
+					lookupRecords.Enqueue(new Found { Values = new object[] { id, name, type, cls, record.InitialTimeToLive, category, text }, Query = query });
 					foreach (SydeVo._DSKDnsEvents sink in Sinks())
-						sink.DNSLookupHostFoundResourceRecord(id, record.DomainName.Value, (short)record.RecordType, (short)record.RecordClass, record.InitialTimeToLive, category, Text(record));
+						sink.DNSLookupHostFoundResourceRecord(id, name, type, cls, record.InitialTimeToLive, category, text);
 				}
 			}
 			foreach (SydeVo._DSKDnsEvents sink in Sinks())
@@ -107,10 +108,11 @@ namespace Stubs
 			DnsResourceRecord[] reported = transferred.Where(r => nResourceRecordType == 255 || (short)r.RecordType == nResourceRecordType).ToArray();
 			foreach (DnsResourceRecord record in reported)
 			{
-				object[] values = { id, record.DomainName.Value, strDomainName, (short)record.RecordType, (short)record.RecordClass, record.InitialTimeToLive, Text(record) };
-				listRecords.Enqueue(new Found { Values = values, Query = query });
+				string name = record.DomainName.Value, text = Text(record);
+				short type = (short)record.RecordType, cls = (short)record.RecordClass;
+				listRecords.Enqueue(new Found { Values = new object[] { id, name, strDomainName, type, cls, record.InitialTimeToLive, text }, Query = query });
 				foreach (SydeVo._DSKDnsEvents sink in Sinks())
-					sink.DNSListHostsFoundResourceRecord(id, record.DomainName.Value, strDomainName, (short)record.RecordType, (short)record.RecordClass, record.InitialTimeToLive, Text(record));
+					sink.DNSListHostsFoundResourceRecord(id, name, strDomainName, type, cls, record.InitialTimeToLive, text);
 			}
 			foreach (SydeVo._DSKDnsEvents sink in Sinks())
 				sink.DNSListHostsQueryCompleted(id, strDomainName, transferred.Length, reported.Length, query.Error);

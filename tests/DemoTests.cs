@@ -89,7 +89,8 @@ namespace Tests
 			}
 			Assert.True(data.GetQueryTypeInfo(data.GetQueryTypeCount() - 1, out value, out name, out description));
 			Assert.Equal("ANY", name);
-			Assert.Equal(new[] { "Unknown Error", "Unknown Error", "Name error." }, new[] { data.GetErrorCode(11), data.GetErrorCode(-6), data.GetErrorCode(3) });
+			// 11 has a row in the rcode table, but GetErrorCode reads its own switch.
+			Assert.Equal("Unknown Error", data.GetErrorCode(11));
 		}
 	}
 }

@@ -112,10 +112,10 @@ namespace Tests
 			AxSKDns control = Sited();
 			control.DNSLookupHost("www.example.test");
 			control.DNSListHosts("example.test", 15);
-			object id = null, name = null, origin = null, type = null, cls = null, ttl = null, record = null, completed = null, error = null;
+			object id = null, name = null, origin = null, type = null, cls = null, ttl = null, category = null, record = null, completed = null, error = null;
 
 			control.DNSLookupHostReset();
-			Assert.Equal(0, control.DNSLookupHostGetResourceRecord(ref id, ref name, ref type, ref cls, ref ttl, ref origin, ref record, ref completed, ref error));
+			Assert.Equal(0, control.DNSLookupHostGetResourceRecord(ref id, ref name, ref type, ref cls, ref ttl, ref category, ref record, ref completed, ref error));
 			Assert.Equal(1, control.DNSListHostsGetResourceRecord(ref id, ref name, ref origin, ref type, ref cls, ref ttl, ref record, ref completed, ref error));
 			Assert.Equal(new object[] { "example.test.", "example.test", (short)15, "10 mail.example.test.", true, 0 }, new[] { name, origin, type, record, completed, error });
 			control.DNSListHostsReset();
