@@ -66,7 +66,7 @@ namespace Tests
 		public void DnsDataLookupsTakeTheFirstRowAndMissCleanly()
 		{
 			DnsData data = new DnsData();
-			// 250 stands twice in the type table; 0 in the rcode table, which GetErrorCode doesn't read.
+			// A number's row gives its name and description; a miss gives -1 or an empty string.
 			Assert.Equal("TSIG", data.GetQueryTypeNameByType(250));
 			Assert.Equal("Transaction signature", data.GetQueryTypeDescriptionByType(250));
 			Assert.Equal(new[] { 15, -1, -1, 1, -1 }, new[] {
@@ -89,6 +89,9 @@ namespace Tests
 			}
 			Assert.True(data.GetQueryTypeInfo(data.GetQueryTypeCount() - 1, out value, out name, out description));
 			Assert.Equal("ANY", name);
+			// Class rows by index come back through the out parameters, as type rows do.
+			Assert.True(data.GetQueryClassInfo(0, out value, out name, out description));
+			Assert.Equal(new object[] { 1, "IN", "Internet" }, new object[] { value, name, description });
 			// 11 has a row in the rcode table, but GetErrorCode reads its own switch.
 			Assert.Equal("Unknown Error", data.GetErrorCode(11));
 		}

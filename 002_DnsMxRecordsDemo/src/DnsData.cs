@@ -20,9 +20,8 @@ namespace DnsMxRecordsDemo
 	public class res_sym
 	{
 		/// <summary>
-		/// Code matched by the number-based lookups; it need not be unique, as the type table holds
-		/// 250 twice and the rcode table holds 0 twice, and those lookups only ever return the
-		/// first such row.
+		/// Code matched by the number-based lookups; it need not be unique, as the rcode table holds
+		/// 0 twice, and those lookups only ever return the first such row.
 		/// </summary>
 		public int number;
 		/// <summary>
@@ -107,7 +106,7 @@ namespace DnsMxRecordsDemo
 		        new res_sym(41, "OPT", "EDNS0 option (meta-RR)"),
 		        new res_sym(249, "TKEY", "Transaction key"),
 		        new res_sym(250, "TSIG", "Transaction signature"),
-		        new res_sym(250, "IFXR", "Incremental zone transfer"),
+		        new res_sym(251, "IXFR", "Incremental zone transfer"),
 		        new res_sym(253, "MAILB", "Mailbox-related data"),
 		        new res_sym(254, "MAILA", "Mail agent"),
 		        new res_sym(255, "ANY", "Wildcard match")
@@ -197,8 +196,7 @@ namespace DnsMxRecordsDemo
 			// to the count returns false without touching the table.
 			if (nIndex < m_nQueryTypeCount && nIndex >= 0)
 			{
-				// Rows are read by position, so both rows coded 250 can be reached here even
-				// though the number-based lookups only find TSIG.
+				// Rows are read by position.
 				nValue = p_type_syms[nIndex].number;
 				strValue = p_type_syms[nIndex].name;
 				strQueryDisplayInfo = p_type_syms[nIndex].humanname;
@@ -242,8 +240,7 @@ namespace DnsMxRecordsDemo
 		public String GetQueryTypeNameByType(int nType)
 		{
 			// An empty string signals that no row carries the number; for example, 250 returns
-			// "TSIG" because the scan breaks at the first of the two rows with that code, and 42
-			// returns an empty string.
+			// "TSIG" and 42 returns an empty string.
 			String strRetVal = "";
 
 			for (int i =0; i != m_nQueryTypeCount; i++)
@@ -293,9 +290,13 @@ namespace DnsMxRecordsDemo
 		//
 		// Get the query classs value by index
 		//
-		public bool GetQueryClassInfo(int nIndex, int nValue, String strValue,
-			String strQueryDisplayInfo)
+		public bool GetQueryClassInfo(int nIndex, out int nValue, out String strValue,
+			out String strQueryDisplayInfo)
 		{
+			nValue = (int)0;
+			strValue = "";
+			strQueryDisplayInfo = "";
+			
 			// Accepts indexes from 0 to the cached class count minus one and returns false for any
 			// other index.
 			if (nIndex < m_nQueryClassCount && nIndex >= 0)
