@@ -188,7 +188,7 @@ namespace DnsMxRecordsDemo
 		{
 			// The outputs are set first so that every out parameter holds 0 or an empty string
 			// when the index is rejected.
-			nValue = (int)0;
+			nValue = 0;
 			strValue = "";
 			strQueryDisplayInfo = "";
 			
@@ -217,7 +217,7 @@ namespace DnsMxRecordsDemo
 		{
 			// -1 is the not-found result; no row in the type table uses it, so it cannot be
 			// mistaken for a match.
-			int nRetVal = (int)(-1);
+			int nRetVal = -1;
 			
 			for (int i =0; i != m_nQueryTypeCount; i++)
 			{
@@ -293,7 +293,7 @@ namespace DnsMxRecordsDemo
 		public bool GetQueryClassInfo(int nIndex, out int nValue, out String strValue,
 			out String strQueryDisplayInfo)
 		{
-			nValue = (int)0;
+			nValue = 0;
 			strValue = "";
 			strQueryDisplayInfo = "";
 			
@@ -321,7 +321,7 @@ namespace DnsMxRecordsDemo
 		{
 			// -1 is returned when no class name matches; the comparison is case-sensitive, so "IN"
 			// yields 1 and "in" yields -1.
-			int nRetVal = (int)(-1);
+			int nRetVal = -1;
 
 			for (int i =0; i != m_nQueryClassCount; i++)
 			{
@@ -538,7 +538,7 @@ namespace DnsMxRecordsDemo
 			ns_r_no_info 	= -2,
 			ns_r_generic_error	= -3,
 			ns_r_non_auth 		= -4,
-			ns_r_response 		= -5,
+			ns_r_no_response	= -5,
 			ns_r_noerror		= 0,	/* no error */
 			ns_r_formerr		= 1,	/* format error */
 			ns_r_servfail		= 2,	/* server failure */
