@@ -32,8 +32,7 @@ namespace AxSydeVo {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DNSListHosts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ((int)(this.ocx.DNSListHosts(strDomainName, nResourceRecordType)));
-            return returnValue;
+            return this.ocx.DNSListHosts(strDomainName, nResourceRecordType);
         }
         
         public virtual void DNSListHostsReset() {
@@ -47,8 +46,7 @@ namespace AxSydeVo {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DNSLookupHost", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ((int)(this.ocx.DNSLookupHost(strHostName)));
-            return returnValue;
+            return this.ocx.DNSLookupHost(strHostName);
         }
         
         public virtual void DNSLookupHostReset() {
@@ -69,24 +67,21 @@ namespace AxSydeVo {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DNSLookupHostWithServer", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ((int)(this.ocx.DNSLookupHostWithServer(strHostName, strNameServer)));
-            return returnValue;
+            return this.ocx.DNSLookupHostWithServer(strHostName, strNameServer);
         }
         
         public virtual int DNSListHostsGetResourceRecord(ref object pvarQueryId, ref object pvarDomainName, ref object pvarOrigin, ref object pvarType, ref object pvarClass, ref object pvarTTL, ref object pvarRecord, ref object pvarQueryCompleted, ref object pvarError) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DNSListHostsGetResourceRecord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ((int)(this.ocx.DNSListHostsGetResourceRecord(ref pvarQueryId, ref pvarDomainName, ref pvarOrigin, ref pvarType, ref pvarClass, ref pvarTTL, ref pvarRecord, ref pvarQueryCompleted, ref pvarError)));
-            return returnValue;
+            return this.ocx.DNSListHostsGetResourceRecord(ref pvarQueryId, ref pvarDomainName, ref pvarOrigin, ref pvarType, ref pvarClass, ref pvarTTL, ref pvarRecord, ref pvarQueryCompleted, ref pvarError);
         }
         
         public virtual int DNSLookupHostGetResourceRecord(ref object pvarQueryId, ref object pvarHostName, ref object pvarType, ref object pvarClass, ref object pvarTTL, ref object pvarCategory, ref object pvarRecord, ref object pvarQueryCompleted, ref object pvarError) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DNSLookupHostGetResourceRecord", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = ((int)(this.ocx.DNSLookupHostGetResourceRecord(ref pvarQueryId, ref pvarHostName, ref pvarType, ref pvarClass, ref pvarTTL, ref pvarCategory, ref pvarRecord, ref pvarQueryCompleted, ref pvarError)));
-            return returnValue;
+            return this.ocx.DNSLookupHostGetResourceRecord(ref pvarQueryId, ref pvarHostName, ref pvarType, ref pvarClass, ref pvarTTL, ref pvarCategory, ref pvarRecord, ref pvarQueryCompleted, ref pvarError);
         }
         
         public virtual void AboutBox() {
@@ -102,7 +97,7 @@ namespace AxSydeVo {
         /// </summary>
         protected override void CreateSink() {
             this.eventMulticaster = new AxSKDnsEventMulticaster(this);
-            System.Guid riid = new System.Guid("b5ed1576-4576-11d5-851f-00d0b7a934f6");
+            System.Guid riid = typeof(SydeVo._DSKDnsEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.ocx)).FindConnectionPoint(ref riid, out this.connectionPoint);
             this.connectionPoint.Advise(this.eventMulticaster, out this.cookie);
         }
