@@ -105,7 +105,7 @@ namespace Stubs
 				query.Error = ErrorCode(e);
 			}
 			query.Completed = true;
-			DnsResourceRecord[] reported = transferred.Where(r => nResourceRecordType == 255 || (short)r.RecordType == nResourceRecordType).ToArray();
+			DnsResourceRecord[] reported = transferred.Where(r => nResourceRecordType == (short)QueryType.ANY || (short)r.RecordType == nResourceRecordType).ToArray();
 			foreach (DnsResourceRecord record in reported)
 			{
 				string name = record.DomainName.Value, text = Text(record);
